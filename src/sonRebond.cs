@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class sonRebond : MonoBehaviour {
+
+    public AudioClip leSonRebond;
+
+	void OnTriggerEnter2D (Collider2D limite) {
+
+
+        // Only heads make the bounce sound, and other colliders stay silent.
+        if (limite.tag == "tete")
+        {
+            GetComponent<AudioSource>().PlayOneShot(leSonRebond);
+        }
+        
+    }
+	
+	
+}
