@@ -4,11 +4,11 @@ public class sonRebond : MonoBehaviour {
 
     public AudioClip leSonRebond;
 
-	void OnTriggerEnter2D (Collider2D limite) {
+	void OnTriggerEnter2D (Collider2D tete) {
 
 
         // Only heads make the bounce sound, and other colliders stay silent.
-        if (limite.tag == "tete")
+        if (tete.tag == "tete")
         {
             GetComponent<AudioSource>().PlayOneShot(leSonRebond);
         }
