@@ -32,7 +32,7 @@ public class ControleurDeJeu : MonoBehaviour {
 				Quaternion rotationSpawn = Quaternion.identity;
 
 				// Integer Range excludes its maximum, giving 1 to 3 to match the three cases.
-				teteHasard = (Random.Range(1,4));
+				teteHasard = Random.Range(1,4);
 
 				switch(teteHasard){
 				case 1:
